@@ -1,0 +1,37 @@
+using System;
+
+namespace TortaNex.Revit.FramingDimensioning.Common.Factories
+{
+    public interface IFactory<out T, in TU> where T : class
+    {
+        T Create(TU id);
+    }
+
+    public class SchemaFactory : IFactory<global::Autodesk.Revit.DB.ExtensibleStorage.Schema, Guid>
+    {
+        private string _name;
+        public SchemaFactory(string name)
+        {
+            _name = name;
+        }
+
+        public global::Autodesk.Revit.DB.ExtensibleStorage.Schema Create(Guid id)
+        {
+            // The non-generic entry point always stores string values; call Create<T> for other
+            // value types.
+            return Create<string>(id);
+        }
+
+        public global::Autodesk.Revit.DB.ExtensibleStorage.Schema Create<T>(Guid id)
+        {
+            var b = new global::Autodesk.Revit.DB.ExtensibleStorage.SchemaBuilder(id);
+            // Public access lets any add-in read and write.
+            b.SetReadAccessLevel(global::Autodesk.Revit.DB.ExtensibleStorage.AccessLevel.Public);
+            b.SetWriteAccessLevel(global::Autodesk.Revit.DB.ExtensibleStorage.AccessLevel.Public);
+            b.SetSchemaName(_name);
+            // A single map field called "name", keyed by Guid.
+            b.AddMapField("name", typeof(Guid), typeof(T));
+            return b.Finish();
+        }
+    }
+}
