@@ -1,4 +1,4 @@
-using Tallenex.Mui;
+using Ac.Mui;
 using System.ComponentModel;
 
 namespace TortaNex.SplitExtentions.HelperClasses

@@ -1,7 +1,7 @@
 using TortaNex.BimCore.Enums;
 using TortaNex.BimCore.Models.Parameters;
 using TortaNex.ElementExtentions;
-using TortaNex.Revit.Extentions.Utilities;
+using Ac.Mui;
 
 namespace TortaNex.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
 
@@ -19,14 +19,14 @@ public static class AdditionalCalculatedParamInfoUtils
     public static ParamInfo ConstructByConfigurationParamInfo()
     {
         return new ParamInfo(ByConfigParamGuid,
-            TranslationUtilities.GetText("globalCaptionParameterByConfiguration",
+            Localization.GetString("globalCaptionParameterByConfiguration",
                 "<Select Predefined Configuration with Parameter>"));
     }
 
     public static ParamInfo ConstructCreateSharedParamParamInfo()
     {
         return new ParamInfo(CreateSharedParamGuid,
-            TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem",
+            Localization.GetString("globalCaptionCreateNewSharedParameterItem",
                 "<Create New Shared Parameter>"));
     }
 
@@ -37,7 +37,7 @@ public static class AdditionalCalculatedParamInfoUtils
     /// </summary>
     public static ParameterInfo ConstructCreateSharedParamParameterInfo()
     {
-        return new ParameterInfo(TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem",
+        return new ParameterInfo(Localization.GetString("globalCaptionCreateNewSharedParameterItem",
             "<Create New Shared Parameter>"), Autodesk.Revit.DB.StorageType.None)
         {
             Virtual = true,
@@ -50,7 +50,7 @@ public static class AdditionalCalculatedParamInfoUtils
         return new ParamInfo
         {
             Uid = CalculatedSortMarkParamGuid,
-            Name = TranslationUtilities.GetText("globalCaptionSortMarkNumber", "Sort Mark Number"),
+            Name = Localization.GetString("globalCaptionSortMarkNumber", "Sort Mark Number"),
             Source = ParameterSource.Global,
             ParamStorageType = Autodesk.Revit.DB.StorageType.Integer,
             IsReadOnly = true
