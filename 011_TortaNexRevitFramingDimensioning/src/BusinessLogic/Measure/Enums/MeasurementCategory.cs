@@ -1,0 +1,7 @@
+namespace TortaNex.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
+
+public enum MeasurementCategory
+{
+    Regular,
+    Sloped
+}
