@@ -20,8 +20,7 @@ namespace Autodesk.Revit.DB
     public enum BuiltInCategory
     {
         OST_StructuralFraming,
-        OST_StructuralColumns,
-        OST_Walls
+        OST_StructuralColumns
     }
 
     public class ElementId : IEquatable<ElementId>
@@ -137,7 +136,7 @@ namespace Autodesk.Revit.DB
 
         public virtual ElementId GetTypeId() => ElementId.InvalidElementId;
 
-        public ICollection<ElementId> GetMaterialIds(bool returnPaintMaterials) => returnPaintMaterials ? new List<ElementId>() : MaterialIds;
+        public ICollection<ElementId> GetMaterialIds(bool returnPaintMaterials) => MaterialIds;
     }
 
     public class ElementType : Element
@@ -198,14 +197,12 @@ namespace Autodesk.Revit.DB
         {
             View = view;
             Curve = line;
-            References = references;
             DimensionType = type;
             Value = Math.Abs((references[references.Size - 1].GlobalPoint - references[0].GlobalPoint).DotProduct(line.Direction));
         }
 
         public View View { get; }
         public Curve Curve { get; }
-        public ReferenceArray References { get; }
         public DimensionType DimensionType { get; }
         public double? Value { get; }
     }
@@ -225,7 +222,6 @@ namespace Autodesk.Revit.DB
             return this;
         }
 
-        public IList<Element> ToElements() => _elements.ToList();
         public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

@@ -46,8 +46,6 @@ namespace Autodesk.Revit.DB
             _ends = new[] { start, end };
         }
 
-        public double Length => _ends[0].DistanceTo(_ends[1]);
-
         public XYZ GetEndPoint(int index) => _ends[index];
 
         public Reference GetEndPointReference(int index) => new Reference(_ends[index]);
@@ -76,13 +74,13 @@ namespace Autodesk.Revit.DB
     /// <summary>Only translations are needed here.</summary>
     public class Transform
     {
+        private XYZ _offset;
+
         public static Transform Identity => CreateTranslation(XYZ.Zero);
 
-        public XYZ Origin { get; private set; }
+        public static Transform CreateTranslation(XYZ offset) => new Transform { _offset = offset };
 
-        public static Transform CreateTranslation(XYZ offset) => new Transform { Origin = offset };
-
-        public XYZ OfPoint(XYZ point) => point + Origin;
+        public XYZ OfPoint(XYZ point) => point + _offset;
     }
 
     /// <summary>A point that a dimension measures to.</summary>

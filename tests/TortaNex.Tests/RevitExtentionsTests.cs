@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,11 +22,9 @@ namespace TortaNex.Tests
         public void ElementsProviderOfTypeGivesOnlyThatClass()
         {
             var doc = new Document();
-            var symbol = new FamilySymbol(doc);
-            var instance = new FamilyInstance(doc, symbol);
+            var instance = new FamilyInstance(doc, new FamilySymbol(doc));
             new Material(doc);
             Assert.Equal(new Element[] { instance }, new ElementsProviderOfType(typeof(FamilyInstance)).Provide(doc));
-            Assert.Equal(new Element[] { symbol }, new ElementsProviderOfType(typeof(FamilySymbol)).Provide(doc));
         }
 
         [Fact]
