@@ -109,8 +109,8 @@ namespace TortaNex.Tests
         }
 
         [Theory]
-        [InlineData("King Block", 10)]
-        [InlineData("Solid Block", 19)]
+        [InlineData("King Stud", 10)]
+        [InlineData("Blocking", 19)]
         [InlineData(" Top-Plate ", 3)]
         [InlineData("Rough Opening", -1)]
         [InlineData("Gable", 0)]

@@ -193,16 +193,15 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
             int result = 0;
             try
             {
-                // The substring tests run before the switch. Any name containing "king" gives 10,
-                // and then any name containing "block" gives 19, whatever else it says. A name
-                // with both gives 10.
-                if (memeberTypeName.ToLower().Contains("king"))
-                {
-                    return 10;
-                }
+                // The substring tests run before the switch. Any name containing "block" gives 19,
+                // and then any name containing "king" gives 10, whatever else it says.
                 if (memeberTypeName.ToLower().Contains("block") || memeberTypeName.ToLower().Contains("blocking"))
                 {
                     return 19;
+                }
+                if (memeberTypeName.ToLower().Contains("king"))
+                {
+                    return 10;
                 }
                 // Other names are compared after trimming, removing spaces and hyphens, and
                 // lowercasing, so "Top-Plate" becomes "topplate" and gives 3.
