@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using Autodesk.Revit.DB;
 using TortaNex.BimCore.Enums;
 using TortaNex.BimCore.Services.ElementProviders;
 using TortaNex.ElementExtentions.StorageClasses;
+using TortaNex.ElementExtentions.StorageClasses.CNC.DataClasses;
 using TortaNex.Geometry;
 using TortaNex.Revit.Extentions.Calculate.Heating;
 using TortaNex.Revit.Extentions.Common.Controls;
@@ -105,6 +107,20 @@ namespace TortaNex.Tests
             data.AddItem(related1, kept);
             data.Delete(inserted);
             Assert.Equal(new[] { (related2, inserted), (related1, kept) }, data.Items.Select(i => (i.RelatedElement, i.InsertedElement)));
+        }
+
+        [Fact]
+        public void CommandInfoSettersNotifyTheirProperty()
+        {
+            var info = new CncCommandInfo();
+            var changed = new List<string>();
+            info.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            info.Command = default;
+            info.CommandCode = "C1";
+            info.DimensionFromStartEnd = 1;
+            info.CommandTolerance = 2;
+            info.CommandLength = 3;
+            Assert.Equal(new[] { "Command", "CommandCode", "DimensionFromStartEnd", "CommandTolerance", "CommandLength" }, changed);
         }
     }
 }

@@ -34,13 +34,13 @@ namespace TortaNex.ElementExtentions.StorageClasses.CNC.DataClasses
         public CncCommand Command
         {
             get { return command;}
-            set { command = value; }
+            set { command = value; OnPropertyChanged(nameof(Command)); }
         }
 
         public string CommandCode
         {
             get { return commandCode; }
-            set { commandCode = value; }
+            set { commandCode = value; OnPropertyChanged(nameof(CommandCode)); }
         }
 
         /// <summary>
@@ -49,21 +49,26 @@ namespace TortaNex.ElementExtentions.StorageClasses.CNC.DataClasses
         public double DimensionFromStartEnd
         {
             get { return dimensionFromStartEnd; }
-            set { dimensionFromStartEnd = value; }
+            set { dimensionFromStartEnd = value; OnPropertyChanged(nameof(DimensionFromStartEnd)); }
         }
 
         public double CommandTolerance
         {
             get { return commandTolerance; }
-            set { commandTolerance = value; }
+            set { commandTolerance = value; OnPropertyChanged(nameof(CommandTolerance)); }
         }
 
         public double CommandLength
         {
             get { return commandLength; }
-            set { commandLength = value; }
+            set { commandLength = value; OnPropertyChanged(nameof(CommandLength)); }
         }
 
         public event PropertyChangedEventHandler? PropertyChanged;
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }
