@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
@@ -47,6 +49,7 @@ namespace TortaNex.Tests
             public readonly FamilyInstance Stud;
             public readonly Material Material;
             public readonly BeamAsIn4HornetSawBoardProvider Provider;
+            public readonly FrameAnalyzerConfiguration Config = new FrameAnalyzerConfiguration();
             private readonly IParsedHost _host;
 
             public StudModel()
@@ -61,8 +64,7 @@ namespace TortaNex.Tests
                 Stud.Parameters.Add(new Parameter("Mark", "S1"));
                 Stud.Parameters.Add(new Parameter("Species", "SPF"));
                 Stud.Parameters.Add(new Parameter("Member Type", "Critical Stud"));
-                var config = new FrameAnalyzerConfiguration();
-                config.MarkingConfig.Rules[CNCElementType.FramingMember] = new MarkingRule
+                Config.MarkingConfig.Rules[CNCElementType.FramingMember] = new MarkingRule
                 {
                     MarkLabelParameterName = "Mark",
                     MemberTypeParameterName = "Member Type",
@@ -70,7 +72,7 @@ namespace TortaNex.Tests
                     MaterialParameterName = "Structural Material",
                     SpeciesParameterName = "Species"
                 };
-                _host = new ParsedHost(new CncFrame(config), new BoxPlanes(new XYZ(0, 0, 0), new XYZ(10, 5.5 / 12, 8)));
+                _host = new ParsedHost(new CncFrame(Config), new BoxPlanes(new XYZ(0, 0, 0), new XYZ(10, 5.5 / 12, 8)));
                 Provider = new BeamAsIn4HornetSawBoardProvider(new DocumentContainer(new UIDocument(Doc)));
             }
 
@@ -88,7 +90,7 @@ namespace TortaNex.Tests
         [Fact]
         public void StudBecomesASawBoard()
         {
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             var model = new StudModel();
 
             var board = model.Provide(model.Stud);
@@ -101,11 +103,20 @@ namespace TortaNex.Tests
         }
 
         [Fact]
-        public void NoBoardForANonMemberOrAMemberWithoutCuts()
+        public void NoBoardForANonMemberAMemberWithoutCutsOrAFailedStep()
         {
             var model = new StudModel();
             Assert.Null(model.Provide(new FamilyInstance(model.Doc, model.Stud.Symbol)));
             Assert.Null(model.Provide(model.Stud, cut: false));
+
+            var trace = new StringWriter();
+            var listener = new TextWriterTraceListener(trace);
+            Trace.Listeners.Add(listener);
+            model.Config.MarkingConfig.Rules[CNCElementType.FramingMember] = null;
+            Assert.Null(model.Provide(model.Stud));
+            Trace.Listeners.Remove(listener);
+            Assert.Contains(model.Stud.UniqueId, trace.ToString());
+            Assert.Contains("NullReferenceException", trace.ToString());
         }
 
         [Theory]

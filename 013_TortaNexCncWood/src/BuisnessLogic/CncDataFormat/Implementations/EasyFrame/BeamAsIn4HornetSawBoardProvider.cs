@@ -26,8 +26,8 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
 
         /// <summary>
         /// Returns null when the member has no CNC element type, when either outline comes out
-        /// empty, or when any step throws. The exception is swallowed, so callers must treat null
-        /// as "skip this member".
+        /// empty, or when any step throws. The exception is written to the trace with the member's
+        /// UniqueId, and callers must treat null as "skip this member".
         /// </summary>
         public In4HornetSawFramePartWrapper Provide(BeamAsPartProviderArgs item)
         {
@@ -72,15 +72,16 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
                         var thickness = Math.Round(ElementUtils.BeamUtils.GetB(beam).ConvertToDecimalInchesFromApiWithRoundingSpecified(_docH.CurrentProjectDocument, 3), 2);
                         var width = Math.Round(ElementUtils.BeamUtils.GetBeamD(beam).ConvertToDecimalInchesFromApiWithRoundingSpecified(_docH.CurrentProjectDocument, 3), 2);
 
-                        // Size joins the rounded values with the current culture's number format,
-                        // so 1.5 and 5.5 give "1.5x5.5" and 2.0 prints as "2". E is passed with an
-                        // as-cast, so an element that is not a FamilyInstance gets grade "none".
+                        // Size joins the rounded values with the invariant number format, so 1.5
+                        // and 5.5 give "1.5x5.5" in any culture and 2.0 prints as "2". E is passed
+                        // with an as-cast, so an element that is not a FamilyInstance gets grade
+                        // "none".
                         data.Material = new iN4HornetSaw.DTO.Material()
                         {
                             Description = markingRule.GenerateMaterialName(beam, "0", _docH),
                             Grade = this.GetGrade(parsedBeam.ParsedBeam.E as FamilyInstance),
                             Species = markingRule.GenerateSpeciesName(beam, "", _docH),
-                            Size = $"{thickness}x{width}",
+                            Size = FormattableString.Invariant($"{thickness}x{width}"),
                             ActualThickness = thickness,
                             ActualWidth = width,
                             ActualLength = Math.Round(parsedBeam.ParsedBeam.L_by_Solids.ConvertToDecimalInchesFromApiWithRoundingSpecified(_docH.CurrentProjectDocument, 3), 2)
@@ -90,8 +91,9 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError($"No saw board for member {item?.Beam?.ParsedBeam?.E?.UniqueId}: {ex}");
             }
 
             return null;
