@@ -117,16 +117,16 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
             {
                 XYZ topRight = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Right.Normal, parsedHost.BP.Front.Normal);
                 XYZ topLeft = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Left.Normal, parsedHost.BP.Front.Normal);
-                XYZ bottomLeft = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Right.Normal, parsedHost.BP.Back.Normal);
-                XYZ bottomRight = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Left.Normal, parsedHost.BP.Back.Normal);
+                XYZ bottomRight = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Right.Normal, parsedHost.BP.Back.Normal);
+                XYZ bottomLeft = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Left.Normal, parsedHost.BP.Back.Normal);
 
-                // Whatever the variable names say, the list runs Right/Front, Right/Back,
+                // Front is the top of the plan, so the list runs Right/Front, Right/Back,
                 // Left/Back, Left/Front. Each point shares one side with the next, so the four
                 // trace the outline without crossing; keep this order.
                 List<XYZ> res = new List<XYZ>();
                 res.Add(topRight);
-                res.Add(bottomLeft);
                 res.Add(bottomRight);
+                res.Add(bottomLeft);
                 res.Add(topLeft);
 
                 foreach (XYZ item in res)
@@ -160,14 +160,14 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
             {
                 XYZ topRight = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Right.Normal, parsedHost.BP.Top.Normal);
                 XYZ topLeft = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Left.Normal, parsedHost.BP.Top.Normal);
-                XYZ bottomLeft = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Right.Normal, parsedHost.BP.Bottom.Normal);
-                XYZ bottomRight = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Left.Normal, parsedHost.BP.Bottom.Normal);
+                XYZ bottomRight = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Right.Normal, parsedHost.BP.Bottom.Normal);
+                XYZ bottomLeft = Geometry.PointUtils.FindPoint(allCutPoints, parsedHost.BP.Left.Normal, parsedHost.BP.Bottom.Normal);
 
                 // Same walk order as in plan: Right/Top, Right/Bottom, Left/Bottom, Left/Top.
                 List<XYZ> res = new List<XYZ>();
                 res.Add(topRight);
-                res.Add(bottomLeft);
                 res.Add(bottomRight);
+                res.Add(bottomLeft);
                 res.Add(topLeft);
                 foreach (XYZ item in res)
                 {
