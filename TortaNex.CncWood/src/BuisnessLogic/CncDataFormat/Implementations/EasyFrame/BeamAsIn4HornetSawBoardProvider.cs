@@ -190,24 +190,24 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
         /// Maps a member type name to the saw's family type id. Unknown names give 0, and so does a
         /// null name because its exception is caught. "roughopening" gives -1.
         /// </summary>
-        private int DefineFamilyTypeId(string memeberTypeName)
+        private int DefineFamilyTypeId(string memberTypeName)
         {
             int result = 0;
             try
             {
                 // The substring tests run before the switch. Any name containing "block" gives 19,
                 // and then any name containing "king" gives 10, whatever else it says.
-                if (memeberTypeName.ToLower().Contains("block") || memeberTypeName.ToLower().Contains("blocking"))
+                if (memberTypeName.ToLower().Contains("block") || memberTypeName.ToLower().Contains("blocking"))
                 {
                     return 19;
                 }
-                if (memeberTypeName.ToLower().Contains("king"))
+                if (memberTypeName.ToLower().Contains("king"))
                 {
                     return 10;
                 }
                 // Other names are compared after trimming, removing spaces and hyphens, and
                 // lowercasing, so "Top-Plate" becomes "topplate" and gives 3.
-                switch (memeberTypeName.Trim().Replace(" ", "").Replace("-", "").ToLower())
+                switch (memberTypeName.Trim().Replace(" ", "").Replace("-", "").ToLower())
                 {
                     case "roughopening":
                         result = -1;
