@@ -7,9 +7,9 @@ namespace TortaNex.Revit.Extentions.Common.Controls
         /// <summary>
         /// Ascending by defaultIndex; a null record throws, and equal indexes tie.
         /// </summary>
-        public int Compare(ListViewFieldsOrderListClass index1, ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass row1, ListViewFieldsOrderListClass row2)
         {
-            return index1.defaultIndex.CompareTo(index2.defaultIndex); 
+            return row1.defaultIndex.CompareTo(row2.defaultIndex); 
         }
     }
 }
