@@ -1,4 +1,5 @@
 using System;
+using Autodesk.Revit.DB.ExtensibleStorage;
 
 namespace TortaNex.Revit.FramingDimensioning.Common.Factories
 {
@@ -7,7 +8,7 @@ namespace TortaNex.Revit.FramingDimensioning.Common.Factories
         T Create(TU id);
     }
 
-    public class SchemaFactory : IFactory<global::Autodesk.Revit.DB.ExtensibleStorage.Schema, Guid>
+    public class SchemaFactory : IFactory<Schema, Guid>
     {
         private string _name;
         public SchemaFactory(string name)
@@ -15,19 +16,19 @@ namespace TortaNex.Revit.FramingDimensioning.Common.Factories
             _name = name;
         }
 
-        public global::Autodesk.Revit.DB.ExtensibleStorage.Schema Create(Guid id)
+        public Schema Create(Guid id)
         {
             // The non-generic entry point always stores string values; call Create<T> for other
             // value types.
             return Create<string>(id);
         }
 
-        public global::Autodesk.Revit.DB.ExtensibleStorage.Schema Create<T>(Guid id)
+        public Schema Create<T>(Guid id)
         {
-            var b = new global::Autodesk.Revit.DB.ExtensibleStorage.SchemaBuilder(id);
+            var b = new SchemaBuilder(id);
             // Public access lets any add-in read and write.
-            b.SetReadAccessLevel(global::Autodesk.Revit.DB.ExtensibleStorage.AccessLevel.Public);
-            b.SetWriteAccessLevel(global::Autodesk.Revit.DB.ExtensibleStorage.AccessLevel.Public);
+            b.SetReadAccessLevel(AccessLevel.Public);
+            b.SetWriteAccessLevel(AccessLevel.Public);
             b.SetSchemaName(_name);
             // A single map field called "name", keyed by Guid.
             b.AddMapField("name", typeof(Guid), typeof(T));
