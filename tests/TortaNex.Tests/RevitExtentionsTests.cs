@@ -86,7 +86,7 @@ namespace TortaNex.Tests
             var output = new StringWriter();
             Console.SetOut(output);
             FailureProcessingResult Preprocess(params FailureMessageAccessor[] messages) =>
-                new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", messages));
+                new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
 
             Assert.Equal(FailureProcessingResult.Continue, Preprocess(new FailureMessageAccessor(other, FailureResolutionType.Default)));
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack, Preprocess(new FailureMessageAccessor(other), new FailureMessageAccessor(cannotMakeType)));

@@ -9,7 +9,6 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
         IList<FailureMessageAccessor> failureMessages = failuresAccessor.GetFailureMessages();
-        failuresAccessor.GetTransactionName();
         foreach (FailureMessageAccessor item in failureMessages)
         {
             // Any message already tried three or more times rolls back the whole transaction, and
