@@ -62,10 +62,10 @@ namespace TortaNex.CncWood.BuisnessLogic.CncDataFormat.Implementations.Btl
                 {
                     // This must format exactly like the constructor keys. If any of these
                     // properties formats differently, no entry matches and the fallback is used.
-                    var propName = $"{txt.TextYesNo}{txt.VerticalPosition}{txt.HorizontalPosition}";
-                    if (_positionBits.ContainsKey(propName))
+                    var key = $"{txt.TextYesNo}{txt.VerticalPosition}{txt.HorizontalPosition}";
+                    if (_positionBits.ContainsKey(key))
                     {
-                        result = _positionBits[propName];
+                        result = _positionBits[key];
                     }
                 }
             }
