@@ -103,7 +103,7 @@ namespace TortaNex.Tests
         }
 
         [Fact]
-        public void NoBoardForANonMemberAMemberWithoutCutsOrAFailedStep()
+        public void NoBoardForANonMemberOrAMemberWithoutCutsOrAFailedStep()
         {
             var model = new StudModel();
             Assert.Null(model.Provide(new FamilyInstance(model.Doc, model.Stud.Symbol)));
